@@ -30,6 +30,11 @@ internal sealed class _SmallBasicProgram
     private static Primitive t;
     private static Primitive rep;
 
+    private static void Main()
+    {
+        _Main();
+    }
+
     internal static void _Main()
     {
         Microsoft.SmallBasic.Library.Internal.SmallBasicApplication.BeginProgram();

@@ -211,4 +211,7 @@ internal sealed class _SmallBasicProgram {
     }
     public _SmallBasicProgram() {
     }
+    private static void Main() {
+        _Main();
+    }
 }
