@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Threading;
 using Xunit;
 
 static class Programs
@@ -29,6 +30,16 @@ static class Programs
             Assert.Fail("the program did not end");
         }
         return (output.Result, process.ExitCode);
+    }
+
+    // Runs xdotool (the tests run under a display, as xvfb-run -a gives) and returns its first line.
+    public static string Xdotool(string arguments)
+    {
+        var start = new ProcessStartInfo("xdotool", arguments) { RedirectStandardOutput = true };
+        using var process = Process.Start(start)!;
+        string output = process.StandardOutput.ReadToEnd();
+        process.WaitForExit();
+        return output.Split('\n')[0].Trim();
     }
 }
 
@@ -78,5 +89,27 @@ public class Program002Tests
         Assert.Contains("v2.v1= + v2|1.v1|1. cos(e1,e1) + v2|2.v1|2. cos(e2,e2) + v2|3.v1|3. cos(e3,e3) + (v2|1.v1|3 + v2|3.v1|1) cos(e3,e1) + (v2|2.v1|3 + v2|3.v1|2) cos(e3,e2) + (v2|1.v1|2 + v2|2.v1|1) cos(e2,e1)\n", output);
         Assert.Contains("v3.(v2^v1)= + v3|1.(v2v1)|1. cos(e1,e1) + v3|2.(v2v1)|2. cos(e2,e2) + v3|3.(v2v1)|3. cos(e3,e3) + (v3|1.(v2v1)|3 + v3|3.(v2v1)|1). cos(e3,e1) + (v3|2.(v2v1)|3 + v3|3.(v2v1)|2). cos(e3,e2) + (v3|1.(v2v1)|2 + v3|2.(v2v1)|1). cos(e2,e1)\n", output);
         Assert.Equal(0, exitCode);
+    }
+}
+
+public class Program003Tests
+{
+    [Fact]
+    public void ClickingTheExitButtonHidesTheWindowAndEndsTheProgram()
+    {
+        using var process = Process.Start("mono", Programs.Exe("003_part"));
+        string button = "";
+        for (int tries = 0; button == "" && tries < 100; tries++)
+        {
+            Thread.Sleep(200);
+            button = Programs.Xdotool("search --name Quitter");
+        }
+        Assert.NotEqual("", button);
+        Assert.False(process.HasExited);
+
+        Programs.Xdotool($"mousemove --window {button} 5 5 click 1");
+
+        Assert.True(process.WaitForExit(20000));
+        Assert.Equal(0, process.ExitCode);
     }
 }

@@ -1,7 +1,6 @@
 using Microsoft.SmallBasic.Library;
 using System.Net.Sockets;
 using Microsoft.SmallBasic.Library.Internal;
-using Microsoft.SmallBasic.Library.Converters;
 
 internal sealed partial class _SmallBasicProgram {
     /// <summary>

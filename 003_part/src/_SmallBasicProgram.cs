@@ -302,4 +302,17 @@ internal sealed partial class _SmallBasicProgram
 	private static Primitive cdbaselibre;
 	private static Primitive efbaselibre;
 	private static Primitive detoprimem;
+
+	internal static void _Main()
+	{
+		Microsoft.SmallBasic.Library.Internal.SmallBasicApplication.BeginProgram();
+		exitbutton = Controls.AddButton("Quitter", 10, 10);
+		Controls.ButtonClicked += buttonsbeenclicked;
+		Microsoft.SmallBasic.Library.Internal.SmallBasicApplication.EndProgram();
+	}
+
+	private static void Main()
+	{
+		_Main();
+	}
 }

@@ -25,13 +25,18 @@ namespace Microsoft.SmallBasic.Library.Internal
 {
     public static class SmallBasicApplication
     {
-        // Nothing to set up or wait for in a text program.
+        // Nothing to set up.
         public static void BeginProgram()
         {
         }
 
+        // Keeps the program running while the graphics window is shown; a text program ends here.
         public static void EndProgram()
         {
+            if (GraphicsWindow.IsShown)
+            {
+                System.Windows.Forms.Application.Run(GraphicsWindow.Form);
+            }
         }
     }
 }
