@@ -8,8 +8,9 @@ internal sealed partial class _SmallBasicProgram {
     /// </summary>
     internal static void buttonsbeenclicked() {
         if (Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(Microsoft.SmallBasic.Library.Controls.LastClickedButton == exitbutton)) {
-            // Hiding the window is the only exit action.
+            // Hide the window, then end the program.
             Microsoft.SmallBasic.Library.GraphicsWindow.Hide();
+            Microsoft.SmallBasic.Library.Program.End();
         }
     }
 }

@@ -9,7 +9,7 @@ namespace Microsoft.SmallBasic.Library
     {
         private static Form form;
 
-        // Made on first use. Once hidden or closed, the wait in EndProgram ends.
+        // Made on first use. Once closed, the wait in EndProgram ends; hiding it does not end it.
         internal static Form Form
         {
             get
@@ -17,13 +17,6 @@ namespace Microsoft.SmallBasic.Library
                 if (form == null)
                 {
                     form = new Form();
-                    form.VisibleChanged += (sender, e) =>
-                    {
-                        if (!form.Visible)
-                        {
-                            Application.ExitThread();
-                        }
-                    };
                 }
                 return form;
             }
