@@ -1,6 +1,5 @@
 using Microsoft.SmallBasic.Library;
 
-#pragma warning disable
 /// <summary>
 /// Whole program state lives in shared static Primitive fields, so every array and counter is
 /// reused on restart unless it is reset before use.
@@ -305,4 +304,3 @@ internal sealed class _SmallBasicProgram
         Microsoft.SmallBasic.Library.Internal.SmallBasicApplication.EndProgram();
     }
 }
-#pragma warning restore
