@@ -209,8 +209,6 @@ internal sealed class _SmallBasicProgram {
         Microsoft.SmallBasic.Library.TextWindow.PauseIfVisible();
         Microsoft.SmallBasic.Library.Internal.SmallBasicApplication.EndProgram();
     }
-    public _SmallBasicProgram() {
-    }
     private static void Main() {
         _Main();
     }
